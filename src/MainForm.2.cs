@@ -238,7 +238,7 @@ namespace ASCOM.Chooser
             uint[,] imageArray = (uint[,])camera.ImageArray;
             // ImageArray is indexed [x, y], so the Mat takes CameraXSize as rows. A 90° clockwise
             // turn followed by a horizontal flip transposes the image back to normal orientation.
-            Mat matImage = new Mat(camera.CameraXSize, camera.CameraYSize, MatType.CV_32SC1, imageArray);
+            Mat matImage = Mat.FromPixelData(camera.CameraXSize, camera.CameraYSize, MatType.CV_32SC1, imageArray);
             matOrgImage = matImage.Clone();
             matImage.Dispose();
             matOrgImage.ConvertTo(matOrgImage, MatType.CV_16UC1);

@@ -3,7 +3,6 @@ using ASCOM.DriverAccess;
 using ASCOM.Utilities;
 using Microsoft.Win32;
 using nom.tam.fits;
-using nom.tam.util;
 using OpenCvSharp;
 using OpenCvSharp.Extensions;
 using System;
@@ -115,7 +114,7 @@ namespace ASCOM.Chooser
                     // The Mat is created as Axes[1] rows by Axes[0] columns over the transposed
                     // array. The rotation and optional flip below turn it back into display
                     // orientation.
-                    Mat resizedFitsImage = new Mat(imageHDU[0].Axes[1], imageHDU[0].Axes[0], MatType.CV_16S, fitsArrayMatrix);
+                    Mat resizedFitsImage = Mat.FromPixelData(imageHDU[0].Axes[1], imageHDU[0].Axes[0], MatType.CV_16S, fitsArrayMatrix);
 
                     // A copy is kept because the rotate and flip below work in place on fitsImage.
                     // The temporary Mat is then disposed.

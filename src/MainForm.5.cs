@@ -8,7 +8,6 @@ using System.Drawing;
 using OpenCvSharp;
 using OpenCvSharp.Extensions;
 using System.Diagnostics.Eventing.Reader;
-using CSharpFITS;
 
 namespace ASCOM.Chooser
 {

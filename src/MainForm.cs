@@ -7,7 +7,6 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Windows.Forms.DataVisualization.Charting;
-using CSharpFITS;
 using System.Globalization;
 using ASCOM.Utilities;
 using OpenCvSharp;
