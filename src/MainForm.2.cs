@@ -174,8 +174,13 @@ namespace ASCOM.Chooser
 
         private void enjp_Click(object sender, EventArgs e)
         {
-            Properties.Settings.Default.Lang_ja = enjp.Checked;
-            MessageBox.Show("この設定は再起動後に適用されます。\nThis setting will be applied at next launch.", Properties.Resources.msg_title);
+            // Runs through DoSomethingWithoutEvents, so the change made at load (inside it) does
+            // not save again or show the message.
+            WindowsFormExtended.DoSomethingWithoutEvents(enjp, () =>
+            {
+                Properties.Settings.Default.Lang_ja = enjp.Checked;
+                MessageBox.Show("この設定は再起動後に適用されます。\nThis setting will be applied at next launch.", Properties.Resources.msg_title);
+            });
         }
 
         private void setGraphScale()

@@ -339,12 +339,14 @@ namespace ASCOM.Chooser
         private void buttonChooseCamera_Click(object sender, EventArgs e)
         {
             ASCOM.Chooser.Properties.Settings.Default.CameraDriverId = ASCOM.DriverAccess.Camera.Choose(Settings.Default.CameraDriverId);
+            labelCameraDriverId.Text = Settings.Default.CameraDriverId;
             setUIState();
         }
 
         private void buttonChooseMount_Click(object sender, EventArgs e)
         {
             ASCOM.Chooser.Properties.Settings.Default.TelescopeDriverId = ASCOM.DriverAccess.Telescope.Choose(Settings.Default.TelescopeDriverId);
+            labelTelescopeDriverId.Text = Settings.Default.TelescopeDriverId;
             setUIState();
         }
 
@@ -403,7 +405,7 @@ namespace ASCOM.Chooser
 
             // The mount's position is used as a hint with a 15° search radius. Without a mount the
             // hint is RA 0, DEC 0 and the tolerance is 0.
-            if (telescope.Connected)
+            if (telescopeConnected)
             {
                 ra = telescope.RightAscension;
                 dec = telescope.Declination;

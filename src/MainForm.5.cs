@@ -71,6 +71,7 @@ namespace ASCOM.Chooser
             if (fbd.ShowDialog() == DialogResult.OK)
             {
                 Properties.Settings.Default.FitsFolder = fbd.SelectedPath;
+                labelFitsFolder.Text = fbd.SelectedPath;
                 fileSystemWatcher1.Path = fbd.SelectedPath;
                 // The watcher only raises events after Path is set, so the order here matters.
                 fileSystemWatcher1.EnableRaisingEvents = true;
