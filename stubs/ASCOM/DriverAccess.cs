@@ -43,7 +43,13 @@ namespace ASCOM.DriverAccess
         internal static string[] MountStart => (Environment.GetEnvironmentVariable("SIM_MOUNT") ?? "0 0 East")
             .Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 
-        internal static void StartDrift() => driftStart = DateTime.Now;
+        /// <summary>At the camera's connection the field starts again at the stars' positions.</summary>
+        internal static void Start()
+        {
+            offsetX = 0;
+            offsetY = 0;
+            driftStart = DateTime.Now;
+        }
 
         internal static void Pulse(GuideDirections direction, int duration)
         {
@@ -98,7 +104,7 @@ namespace ASCOM.DriverAccess
             {
                 if (value && !connected)
                 {
-                    Sky.StartDrift();
+                    Sky.Start();
                 }
                 connected = value;
             }
@@ -137,7 +143,8 @@ namespace ASCOM.DriverAccess
                         {
                             if (x >= 0 && y >= 0 && x < CameraXSize && y < CameraYSize)
                             {
-                                double r2 = (x - sx) * (x - sx) + (y - sy) * (y - sy);
+                                // Pixel (x, y) spans x to x + 1: its centre is half a pixel in.
+                                double r2 = (x + 0.5 - sx) * (x + 0.5 - sx) + (y + 0.5 - sy) * (y + 0.5 - sy);
                                 image[x, y] += (int)(star[2] * Math.Exp(-r2 / (2 * sigma * sigma)));
                             }
                         }
