@@ -604,6 +604,9 @@ namespace ASCOM.Chooser
                             Cv2.Canny(grayImage, cannyImage, 200, 20);
                             Cv2.FindContours(grayImage, out OpenCvSharp.Point[][] contours, out _, RetrievalModes.External, ContourApproximationModes.ApproxSimple);
                             var rotatedRect = Cv2.MinAreaRect(contours[0]);
+                            // This OpenCV gives the angle in [-90, 0); the same box with its sides
+                            // swapped has it in [0, 90), the range the test below is written for.
+                            if (rotatedRect.Angle < 0) rotatedRect = new RotatedRect(rotatedRect.Center, new Size2f(rotatedRect.Size.Height, rotatedRect.Size.Width), rotatedRect.Angle + 90);
                             Mat displayMat = new Mat(tmpMat.Size(), MatType.CV_8UC3);
                             Cv2.CvtColor(tmpMat, displayMat, ColorConversionCodes.GRAY2BGR);
                             // Subtracting (255,255,0) removes the blue and green channels, leaving

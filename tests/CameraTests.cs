@@ -136,5 +136,29 @@ namespace Guider.Tests
                 Assert.Equal(Color.Black, Get<Label>(form, "labelDark").BackColor);
             }
         }
+
+        [Fact]
+        public void FocuserConnectsAndMovesByTheStep()
+        {
+            using (var form = Start(s => s.FocuserDriverId = Focuser.Choose("")))
+            {
+                Click(form, "buttonConnectFocuser");
+                Assert.Equal("Disconnect", Text(form, "buttonConnectFocuser"));
+                Assert.Equal("5000", Text(form, "labelFocuserPosition"));
+                Get<TextBox>(form, "textBoxFocuserStep").Text = "250";
+                Click(form, "buttonFocusPlus");
+                Assert.Equal("5250", Text(form, "labelFocuserPosition"));
+                Click(form, "buttonFocusMinus");
+                Click(form, "buttonFocusMinus");
+                Assert.Equal("4750", Text(form, "labelFocuserPosition"));
+                var step = Get<TextBox>(form, "textBoxFocuserStep");
+                step.Text = "x";
+                Assert.Equal(0, Settings.Default.FocuserStep);
+                Assert.Equal(Resources.msg_errorNotNumeric, Get<ErrorProvider>(form, "errorProviderNumCheck").GetError(step));
+                Click(form, "buttonConnectFocuser");
+                Assert.Equal("", Text(form, "labelFocuserPosition"));
+                Assert.Equal("Connect", Text(form, "buttonConnectFocuser"));
+            }
+        }
     }
 }

@@ -18,17 +18,6 @@ namespace Guider.Tests
             Environment.SetEnvironmentVariable("SIM_MOUNT", null);
         }
 
-        /// <summary>Finds the stars and ends the search, as the two presses of the button do.</summary>
-        static void ChooseGuideStars(MainForm form)
-        {
-            Click(form, "buttonSeekGuideStar");
-            Assert.Equal(Resources.msg_SearchEnd, Text(form, "buttonSeekGuideStar"));
-            Until(() => Text(form, "labelNumGuideStar").Contains("found"));
-            Assert.Equal("3 star(s) found", Text(form, "labelNumGuideStar"));
-            Click(form, "buttonSeekGuideStar");
-            Until(() => Get<int>(form, "gsNumC") == 3);
-        }
-
         /// <summary>The next raw frame.</summary>
         static Mat NextRaw(MainForm form)
         {

@@ -72,5 +72,55 @@ namespace Guider.Tests
                 Assert.Equal(828, form.Width);
             }
         }
+
+        [Fact]
+        public void PanelsOpenFromTheirButtonAndCloseFromTheirTitle()
+        {
+            using (var form = Start())
+            {
+                foreach (var (panel, button, title) in new[] { ("panelSettings", "buttonSettings", "labelSettings"),
+                    ("panelPlateSolve", "buttonPlateSolve", "labelPlateSolveTitle"), ("panelShifter", "buttonSettingsShift", "labelSettingsDEFS") })
+                {
+                    Click(form, button);
+                    Assert.True(Get<Panel>(form, panel).Visible);
+                    Click(form, title);
+                    Assert.False(Get<Panel>(form, panel).Visible);
+                }
+            }
+        }
+
+        [Fact]
+        public void LanguageSwitchSavesAndAppliesAtTheNextStartWithoutAMessage()
+        {
+            using (var form = Start())
+            {
+                Get<CheckBox>(form, "enjp").Checked = true;
+                Assert.True(Settings.Default.Lang_ja);
+                Assert.Contains(Messages, m => m.Contains("next launch"));
+                form.Close();
+            }
+            Messages.Clear();
+            Settings.Default.Reload();
+            using (var japanese = new ASCOM.Chooser.MainForm())
+            {
+                japanese.Show();
+                Pump(300);
+                Assert.Empty(Messages);
+                Assert.True(Get<CheckBox>(japanese, "enjp").Checked);
+                Assert.Equal("接続", Text(japanese, "buttonConnect"));
+                Assert.Equal("オートガイダー", Text(japanese, "labelTitle"));
+                Assert.Equal("ゲイン", Text(japanese, "labelGain"));
+                Get<CheckBox>(japanese, "enjp").Checked = false;
+                Assert.False(Settings.Default.Lang_ja);
+                japanese.Close();
+            }
+            Settings.Default.Reload();
+            using (var english = new ASCOM.Chooser.MainForm())
+            {
+                english.Show();
+                Assert.Equal("Connect", Text(english, "buttonConnect"));
+                Assert.Equal("Gain", Text(english, "labelGain"));
+            }
+        }
     }
 }

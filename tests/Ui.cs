@@ -42,21 +42,18 @@ namespace Guider.Tests
             dismiss = new Timer { Interval = 20 };
             dismiss.Tick += (sender, e) =>
             {
-                foreach (Form open in Application.OpenForms)
+                foreach (Form open in System.Linq.Enumerable.ToList(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
                 {
-                    if (open is ASCOM.Chooser.MainForm || !open.Visible || (Answer != null && Answer(open)))
+                    if (open is ASCOM.Chooser.MainForm || !open.Visible)
                     {
                         continue;
                     }
-                    // A message box: its text is kept and it is closed as OK would.
-                    foreach (Control child in open.Controls)
+                    if (Answer != null && Answer(open))
                     {
-                        if (child is Label || child.GetType().Name.Contains("Label"))
-                        {
-                            Messages.Add(child.Text);
-                        }
+                        break;
                     }
-                    Messages.Add(open.Text);
+                    // A message box (Mono's keeps its text in msgbox_text): the text is kept and it is closed as OK would.
+                    Messages.Add(open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(open) as string ?? open.Text);
                     open.DialogResult = DialogResult.OK;
                     open.Close();
                     break;
@@ -83,6 +80,36 @@ namespace Guider.Tests
             Click(form, "buttonConnect");
             Until(() => Get<PictureBox>(form, "pictureBox1").Image != null);
             return form;
+        }
+
+        /// <summary>Answers the next folder dialog with this folder (null: Cancel).</summary>
+        public static void AnswerFolder(string folder)
+        {
+            Answer = open =>
+            {
+                var dialog = open.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(open) as FolderBrowserDialog;
+                if (dialog == null)
+                {
+                    return false;
+                }
+                if (folder != null)
+                {
+                    dialog.SelectedPath = folder;
+                }
+                open.DialogResult = folder != null ? DialogResult.OK : DialogResult.Cancel;
+                return true;
+            };
+        }
+
+        /// <summary>Finds the stars and ends the search, as the two presses of the button do.</summary>
+        public static void ChooseGuideStars(MainForm form)
+        {
+            Click(form, "buttonSeekGuideStar");
+            Assert.Equal(Resources.msg_SearchEnd, Text(form, "buttonSeekGuideStar"));
+            Until(() => Text(form, "labelNumGuideStar").Contains("found"));
+            Assert.Equal("3 star(s) found", Text(form, "labelNumGuideStar"));
+            Click(form, "buttonSeekGuideStar");
+            Until(() => Get<int>(form, "gsNumC") == 3);
         }
 
         public static T Get<T>(object form, string name) =>

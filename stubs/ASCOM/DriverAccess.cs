@@ -123,8 +123,8 @@ namespace ASCOM.DriverAccess
         {
             get
             {
-                const int background = 1000, reach = 6;
-                const double sigma = 1.3;
+                const int background = 1000, reach = 8;
+                const double sigma = 2.0;
                 int[,] image = new int[CameraXSize, CameraYSize];
                 for (int x = 0; x < CameraXSize; x++)
                 {
