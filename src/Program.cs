@@ -8,7 +8,6 @@ namespace ASCOM.Chooser
         [STAThread]
         static void Main()
         {
-            Application.EnableVisualStyles();
             Application.Run(new MainForm());
         }
     }

@@ -16,8 +16,9 @@ namespace Guider.Tests
     {
         static Ui()
         {
-            // As Program.Main: Windows Forms starts before OpenCV's native library loads.
-            Application.EnableVisualStyles();
+            // As at the program's start, where MainForm's fields load OpenCV's native library before
+            // Windows Forms and GDI+ load theirs (GDI+'s libjpeg would take the place of OpenCV's).
+            new OpenCvSharp.Mat().Dispose();
         }
 
         public static readonly string Stars = Path.Combine(Path.GetTempPath(), "guider-test-stars.txt");
