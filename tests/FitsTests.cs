@@ -81,7 +81,7 @@ namespace Guider.Tests
         public void ShifterMeasuresTheDriftInArcsecondsByTheOrientation()
         {
             string folder = NewFolder();
-            using (var form = Start(s => { s.MC_FocalLength = 1000; s.MC_PixelSize = 3.76; }))
+            using (var form = Start(s => { s.MC_FocalLength = 1000; s.MC_PixelSize = 3.76; s.GS_XisRA = true; }))
             {
                 Load(form, folder, "1.fits", FitsFile.Corners());
                 Assert.Equal(1, Get<int>(form, "shiftState"));
@@ -136,7 +136,7 @@ namespace Guider.Tests
         [Fact]
         public void ShifterSettingsAreCheckedCycledAndSaved()
         {
-            using (var form = Start(s => { s.MC_FocalLength = 1000; s.MC_PixelSize = 3.76; }))
+            using (var form = Start(s => { s.MC_FocalLength = 1000; s.MC_PixelSize = 3.76; s.GS_XisRA = true; }))
             {
                 Click(form, "buttonSettingsShift");
                 var imaging = Get<RadioButton>(form, "radioButtonImagingCamera");
@@ -170,7 +170,7 @@ namespace Guider.Tests
         public void WhileGuidingTheDriftRateMovesTheOffsetAndPastTheToleranceTheSearchRestarts()
         {
             string folder = NewFolder();
-            using (var form = Connected(setup: s => { s.MC_FocalLength = 1000; s.MC_PixelSize = 3.76; }))
+            using (var form = Connected(setup: s => { s.MC_FocalLength = 1000; s.MC_PixelSize = 3.76; s.GS_XisRA = true; }))
             {
                 ChooseGuideStars(form);
                 Get<Timer>(form, "Timer1").Stop();

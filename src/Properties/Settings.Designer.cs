@@ -259,7 +259,7 @@ namespace ASCOM.Chooser.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("True")]
+        [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool GS_XisRA {
             get {
                 return ((bool)(this["GS_XisRA"]));
