@@ -181,7 +181,7 @@ namespace ASCOM.DriverAccess
         public bool CanSlew => true;
         public double RightAscension { get; private set; }
         public double Declination { get; private set; }
-        public PierSide SideOfPier { get; set; }
+        public PierSide SideOfPier { get; }
 
         public double TargetRightAscension
         {
@@ -224,7 +224,6 @@ namespace ASCOM.DriverAccess
 
         public static string Choose(string driverId) => Id;
 
-        public string Name => "Simulated focuser";
         public bool Connected { get; set; }
         public bool Absolute => true;
         public int Position { get; private set; } = 5000;

@@ -9,11 +9,11 @@ using System.Linq;
 
 namespace System.Windows.Forms.DataVisualization.Charting
 {
-    public enum AxisEnabled { Auto, True, False }
-    public enum ChartDashStyle { NotSet, Dash, DashDot, DashDotDot, Dot, Solid }
+    public enum AxisEnabled { Auto, False }
+    public enum ChartDashStyle { NotSet, Dash, Solid }
     public enum DateTimeIntervalType { Auto, Number }
     public enum IntervalAutoMode { FixedCount, VariableCount }
-    public enum MarkerStyle { None, Square, Circle }
+    public enum MarkerStyle { None, Circle }
     public enum SeriesChartType { Point, Line, Column }
 
     public class Grid
@@ -297,16 +297,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
             }
         }
 
-        static DashStyle DashStyleOf(ChartDashStyle style)
-        {
-            switch (style)
-            {
-                case ChartDashStyle.Dash: return DashStyle.Dash;
-                case ChartDashStyle.DashDot: return DashStyle.DashDot;
-                case ChartDashStyle.DashDotDot: return DashStyle.DashDotDot;
-                case ChartDashStyle.Dot: return DashStyle.Dot;
-                default: return DashStyle.Solid;
-            }
-        }
+        static DashStyle DashStyleOf(ChartDashStyle style) => style == ChartDashStyle.Dash ? DashStyle.Dash : DashStyle.Solid;
     }
 }
