@@ -8,7 +8,10 @@ namespace ASCOM.Chooser
         [STAThread]
         static void Main()
         {
-            Application.Run(new MainForm());
+            var form = new MainForm();
+            // Under Mono a nested DoEvents loop can take the quit that closing the form posts; end the loop here.
+            form.FormClosed += (sender, e) => Application.Exit();
+            Application.Run(form);
         }
     }
 }
