@@ -205,12 +205,13 @@ namespace ASCOM.Chooser
         private (string, string, string) decimalToTime(double tt)
         {
             // Hours are truncated toward zero and the fraction gives minutes and seconds. For 5.5
-            // the result is "5", "30", "00". For -1.25 it is "-1", "15", "00".
+            // the result is "5", "30", "00". For -1.25 it is "-1", "15", "00", and for -0.5 it is
+            // "-0", "30", "00".
             int hours = (int)tt;
             double rest = Math.Abs(tt - hours) * 60d;
             int minutes = (int)rest;
             rest = (rest - minutes) * 60d;
-            string hourText = hours.ToString();
+            string hourText = (tt < 0 && hours == 0 ? "-" : "") + hours.ToString();
             string minuteText = minutes.ToString("00");
             string secondText = rest.ToString("00");
             return (hourText, minuteText, secondText);
@@ -315,6 +316,7 @@ namespace ASCOM.Chooser
                 {
                     matInImage.Circle((int)item.Circle.Center.X + blankSize, (int)item.Circle.Center.Y + blankSize, 10, new Scalar(0d, 128d, 0d), 2, LineTypes.Link8, 0);
                     matInImage.PutText((item.Index + 1).ToString(), new OpenCvSharp.Point((int)item.Circle.Center.X + 30, (int)item.Circle.Center.Y + 24), HersheyFonts.HersheySimplex, 0.8, new Scalar(0d, 128d, 0d), 2, LineTypes.Link8, false);
+                    matTrim.Dispose();
                     matTrim = matOrgImage.Clone(new Rect((int)item.Circle.Center.X - (blankSize - trimSize), (int)item.Circle.Center.Y - (blankSize - trimSize), trimSize, trimSize));
                     Mat matStar = matTrim.Clone();
                     Cv2.Subtract(matStar, matBackground, matStar);
@@ -330,8 +332,10 @@ namespace ASCOM.Chooser
                     Cv2.Resize(matTrim, matTrim, new OpenCvSharp.Size(zoomSize, zoomSize), 0d, 0d, InterpolationFlags.Linear);
                     // Thumbnails go in a 4x4 grid: star index 5 lands in column 1, row 1, each
                     // cell zoomSize pixels square.
-                    graphics.DrawImage(BitmapConverter.ToBitmap(matTrim), item.Index % 4 * zoomSize, item.Index / 4 * zoomSize);
-                    graphics.DrawRectangle(new Pen(Color.Gray, 1f), item.Index % 4 * zoomSize, item.Index / 4 * zoomSize, zoomSize, zoomSize);
+                    Bitmap bmpTrim = BitmapConverter.ToBitmap(matTrim);
+                    graphics.DrawImage(bmpTrim, item.Index % 4 * zoomSize, item.Index / 4 * zoomSize);
+                    bmpTrim.Dispose();
+                    graphics.DrawRectangle(Pens.Gray, item.Index % 4 * zoomSize, item.Index / 4 * zoomSize, zoomSize, zoomSize);
                     matStar.Dispose();
                 }
                 else
@@ -354,6 +358,7 @@ namespace ASCOM.Chooser
                 gsCenterTY = 0d;
             }
             pictureBoxGuideStar.Image = bmpPictureBoxGS;
+            graphics.Dispose();
             matSearch.Dispose();
             matTrim.Dispose();
             matBackground.Dispose();
@@ -408,9 +413,10 @@ namespace ASCOM.Chooser
                         int posX = i % 4 * zoomSize;
                         int posY = i / 4 * zoomSize;
                         g.DrawImage(bmpStar, posX, posY);
-                        g.DrawRectangle(new Pen(Color.Gray, 1f), posX, posY, zoomSize, zoomSize);
+                        g.DrawRectangle(Pens.Gray, posX, posY, zoomSize, zoomSize);
                         g.DrawString((i + 1).ToString(), this.Font, Brushes.DarkGreen, posX + 2, posY);
                     }
+                    bmpStar.Dispose();
                     matColor.Dispose();
                 }
                 else
@@ -423,7 +429,7 @@ namespace ASCOM.Chooser
                     {
                         int posX = i % 4 * zoomSize;
                         int posY = i / 4 * zoomSize;
-                        g.DrawRectangle(new Pen(Color.Gray, 1f), i % 4 * zoomSize, i / 4 * zoomSize, zoomSize, zoomSize);
+                        g.DrawRectangle(Pens.Gray, i % 4 * zoomSize, i / 4 * zoomSize, zoomSize, zoomSize);
                         if (!shiftUnUseFlag[i])
                         {
                             g.DrawString((i + 1).ToString(), this.Font, Brushes.DarkKhaki, posX + 2, posY);
@@ -449,7 +455,10 @@ namespace ASCOM.Chooser
                 gsCenterCX = 0d;
                 gsCenterCY = 0d;
             }
+            // The frame before's copy is released; the search's own bitmap is kept for the copies.
+            Image oldImage = pictureBoxGuideStar.Image;
             pictureBoxGuideStar.Image = bmp;
+            if (oldImage != bmpPictureBoxGS) oldImage?.Dispose();
             matBackground.Dispose();
             matTint.Dispose();
             matBlur.Dispose();

@@ -314,10 +314,12 @@ namespace ASCOM.Chooser
             Cv2.Line(matshowImage, w, h - crossLine, w, h + crossLine, new Scalar(80, 80, 80), 1, LineTypes.Link8, 0);
 
             Bitmap drawBitmap = matshowImage.ToBitmap();
+            Image oldBitmap = pictureBox1.Image;
             pictureBox1.Image = drawBitmap;
+            oldBitmap?.Dispose();
 
             // These Mats hold native memory, so they are released every tick. The bitmap stays
-            // alive in the picture box.
+            // alive in the picture box until the next tick's takes its place.
             matshowImage.Dispose();
             matClrfitsImage.Dispose();
 
@@ -432,7 +434,7 @@ namespace ASCOM.Chooser
 
             try
             {
-                Process.Start(cmd, arg);
+                Process.Start(cmd, arg)?.Dispose();
                 // This gives the solver a second to start and create its output file.
                 util.WaitForMilliseconds(1000);    // ソルバー起動待ち
                 solverStarted = true;
@@ -456,9 +458,10 @@ namespace ASCOM.Chooser
                 if (!isFileLocked(solutionFile))
                 {
                     // Solver has written solution file
+                    StreamReader sr = null;
                     try
                     {
-                        StreamReader sr = new StreamReader(solutionFile);
+                        sr = new StreamReader(solutionFile);
                         if (comboBoxSolverName.SelectedIndex == 0)
                         {
                             // ASPS sr
@@ -534,6 +537,7 @@ namespace ASCOM.Chooser
                     }
                     catch (Exception ex)
                     {
+                        sr?.Close();
                         labelASPSResult.Text = "Exception: " + ex.Message;
                     }
                     // One read attempt ends the loop whether or not parsing succeeded.

@@ -61,6 +61,7 @@ namespace ASCOM.Chooser
                         pictureBoxFITS.Image = bm;
                         Graphics g = Graphics.FromImage(bm);
                         g.DrawString("FITS file reading error", this.Font, Brushes.OrangeRed, 5, 50);
+                        g.Dispose();
 
                         return;
                     }
@@ -72,17 +73,14 @@ namespace ASCOM.Chooser
 
                     // The time is taken as minute*60 + second within the hour. For example
                     // 10:59:50 gives 3590 and 11:00:05 gives 5, so the raw delta is -3585 and
-                    // adding 360 gives -3225. This offset covers a wrap of 6 minutes, not a wrap
-                    // of one hour.
+                    // adding the hour's 3600 gives 15.
                     oldFitsTime = newFitsTime;
                     DateTime dt = DateTime.Now;
                     newFitsTime = (dt.Minute * 60) + dt.Second;
                     fitsTimeDelta = newFitsTime - oldFitsTime;
                     if (fitsTimeDelta < 0)
                     {
-                        // The result is still negative after this addition whenever the wrap spans
-                        // more than 360 seconds.
-                        fitsTimeDelta += 360;
+                        fitsTimeDelta += 3600;
                     }
 
                     // Only the first HDU is used. Its kernel is taken as an array of row arrays,
@@ -340,7 +338,8 @@ namespace ASCOM.Chooser
                     int sy = ((i / 2) * trimSize4);
 
                     g.DrawImage(trmBmp, sx, sy);
-                    g.DrawRectangle(new Pen(Color.Gray, 1), sx, sy, trimSize4, trimSize4);
+                    g.DrawRectangle(Pens.Gray, sx, sy, trimSize4, trimSize4);
+                    trmBmp.Dispose();
 
                     totalDetected++;
 
@@ -357,6 +356,7 @@ namespace ASCOM.Chooser
             }
 
             pictureBoxFitsGS.Image = bmpFitsGS;
+            g.Dispose();
 
             // Divide only when at least one corner has a star. With none, the shifter is reset and
             // no division by zero happens.
@@ -622,8 +622,10 @@ namespace ASCOM.Chooser
                             // drawn into bmpFitsGS.
                             bm.MakeTransparent(Color.Black);
                             g.DrawImage(bm, (i % 2) * trimSize4, (i / 2) * trimSize4);
-                            g.DrawRectangle(new Pen(Color.Gray, 1), (i % 2) * trimSize4, (i / 2) * trimSize4, trimSize4, trimSize4);
+                            g.DrawRectangle(Pens.Gray, (i % 2) * trimSize4, (i / 2) * trimSize4, trimSize4, trimSize4);
 
+                            bm.Dispose();
+                            grayImage.Dispose();
                             displayMat.Dispose();
                             cannyImage.Dispose();
 
@@ -755,7 +757,11 @@ namespace ASCOM.Chooser
             {
                 astigValue /= starDetected;
             }
+            g.Dispose();
+            // The frame before's copy is released; the reference tiles' own bitmap is kept.
+            Image oldImage = pictureBoxFitsGS.Image;
             pictureBoxFitsGS.Image = guideTargetImage;
+            if (oldImage != bmpFitsGS) oldImage?.Dispose();
 
             if (totalDetected > 0)
             {
@@ -988,19 +994,18 @@ namespace ASCOM.Chooser
                 }
                 if (plus)
                 {
-                    // Convert throws on text that is not numeric. The handler above only stores 0
-                    // and leaves the text as it is.
-                    tp = cp + (Convert.ToInt32(textBoxFocuserStep.Text));
+                    // The step is the one the text box stored: 0 while its text is not numeric.
+                    tp = cp + Properties.Settings.Default.FocuserStep;
                 }
                 else
                 {
-                    tp = cp - (Convert.ToInt32(textBoxFocuserStep.Text));
+                    tp = cp - Properties.Settings.Default.FocuserStep;
                 }
                 focuserPosition = tp;
             }
             else
             {
-                tp = Convert.ToInt32(textBoxFocuserStep.Text);
+                tp = Properties.Settings.Default.FocuserStep;
                 if (!plus)
                 {
                     tp = -tp;

@@ -54,7 +54,9 @@ namespace ASCOM.Chooser
                     }
                 }
                 System.Drawing.Bitmap newBmp = OpenCvSharp.Extensions.BitmapConverter.ToBitmap(workImg2);
+                System.Drawing.Image oldBmp = pictureBoxFITS.Image;
                 pictureBoxFITS.Image = newBmp;
+                oldBmp?.Dispose();
                 // The bitmap holds its own pixels, so both Mats can be released after the
                 // conversion.
                 workImg.Dispose();
@@ -109,6 +111,7 @@ namespace ASCOM.Chooser
             shiftState = 0;
             // An empty Mat is assigned here instead of null so that later Width checks do not
             // fail.
+            fitsImage?.Dispose();
             fitsImage = new OpenCvSharp.Mat();  //エラー回避
             oldFitsTime = 0;
             newFitsTime = 0;

@@ -87,7 +87,12 @@ namespace Guider.Tests
                 Assert.Equal(1, Get<int>(form, "shiftState"));
                 Assert.Equal("0.00", Text(form, "labelDeltaValRA"));
                 Assert.NotNull(Get<PictureBox>(form, "pictureBoxFitsGS").Image);
+                // The frame before came at xx:59:59: this one, in the next hour, minute*60 + second + 1 s later.
+                while ((int)DateTime.Now.TimeOfDay.TotalSeconds % 3600 >= 3598) System.Threading.Thread.Sleep(100);
+                Set(form, "newFitsTime", 3599);
+                int before = (int)DateTime.Now.TimeOfDay.TotalSeconds % 3600;
                 Load(form, folder, "2.fits", FitsFile.Corners(4, 2));
+                Assert.InRange(Get<int>(form, "fitsTimeDelta"), before + 1, (int)DateTime.Now.TimeOfDay.TotalSeconds % 3600 + 1);
                 // 206 x 3.76 / 1000 = 0.775"/px
                 Assert.Equal((4 * 0.77456).ToString("0.00"), Text(form, "labelDeltaValRA"));
                 Assert.Equal((2 * 0.77456).ToString("0.00"), Text(form, "labelDeltaValDEC"));
@@ -129,6 +134,12 @@ namespace Guider.Tests
                 Get<TextBox>(form, "textBoxOffsetUL").Text = "0.8";
                 Load(form, folder, "long3.fits", FitsFile.Corners(0, 0, 2.2, 1.4, 45));
                 Assert.Equal((astig - 0.2).ToString("0.00"), Text(form, "labelShift").Substring(6));
+                Assert.Equal(5000, int.Parse(Text(form, "labelFocuserPosition")));
+                // A step that is not a number is stored as 0: past the threshold again, the focuser stays.
+                Get<TextBox>(form, "textBoxOffsetUL").Text = "0";
+                Get<TextBox>(form, "textBoxFocuserStep").Text = "step";
+                Load(form, folder, "long4.fits", FitsFile.Corners(0, 0, 2.2, 1.4, 45));
+                Assert.Equal(astig.ToString("0.00"), Text(form, "labelShift").Substring(6));
                 Assert.Equal(5000, int.Parse(Text(form, "labelFocuserPosition")));
             }
         }
