@@ -7,7 +7,6 @@ using System.Drawing;
 
 using OpenCvSharp;
 using OpenCvSharp.Extensions;
-using System.Diagnostics.Eventing.Reader;
 
 namespace ASCOM.Chooser
 {
@@ -44,13 +43,13 @@ namespace ASCOM.Chooser
                 // The ratio from image pixels to display pixels, used to map the stored star
                 // coordinates onto the resized image.
                 double wf = (double)wd / fitsImage.Width;
-                for (int step = 0; step < 4; step++)
+                for (int corner = 0; corner < 4; corner++)
                 {
-                    // A zero X coordinate means the step has no star yet, so no circle is drawn
+                    // A zero X coordinate means the corner has no star yet, so no circle is drawn
                     // for it.
-                    if (shiftInfo[0, step, 0] > 0)
+                    if (shiftInfo[0, corner, 0] > 0)
                     {
-                        workImg2.Circle((int)(shiftInfo[0, step, 0] * wf), (int)(shiftInfo[0, step, 1] * wf), 4, new OpenCvSharp.Scalar(0, 128, 0), 1, OpenCvSharp.LineTypes.Link8, 0);
+                        workImg2.Circle((int)(shiftInfo[0, corner, 0] * wf), (int)(shiftInfo[0, corner, 1] * wf), 4, new OpenCvSharp.Scalar(0, 128, 0), 1, OpenCvSharp.LineTypes.Link8, 0);
                     }
                 }
                 System.Drawing.Bitmap newBmp = OpenCvSharp.Extensions.BitmapConverter.ToBitmap(workImg2);

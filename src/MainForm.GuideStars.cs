@@ -107,11 +107,11 @@ namespace ASCOM.Chooser
                 disableSettingChange = true;
                 // Large RMS with a large mean error means corrections fall short, so
                 // aggressiveness goes up one step.
-                if ((int)numericUpDownAgrRA.Value < maxAAA & rmsRA > (double)numericUpDownAutoCalThMax.Value & Math.Abs(sumRA) > (double)numericUpDownAutoCalThMax.Value)
+                if ((int)numericUpDownAgrRA.Value < maxAutoAggr & rmsRA > (double)numericUpDownAutoCalThMax.Value & Math.Abs(sumRA) > (double)numericUpDownAutoCalThMax.Value)
                 {
                     numericUpDownAgrRA.Value += decimal.One;
                 }
-                else if ((int)numericUpDownAgrRA.Value > minAAA & rmsRA > (double)numericUpDownAutoCalThMax.Value & Math.Abs(sumRA) < (double)numericUpDownAutoCalThMin.Value)
+                else if ((int)numericUpDownAgrRA.Value > minAutoAggr & rmsRA > (double)numericUpDownAutoCalThMax.Value & Math.Abs(sumRA) < (double)numericUpDownAutoCalThMin.Value)
                 {
                     numericUpDownAgrRA.Value -= decimal.One;
                 }
@@ -124,11 +124,11 @@ namespace ASCOM.Chooser
                     numericUpDownAgrRA.Value -= decimal.One;
                 }
 
-                if ((int)numericUpDownAgrDEC.Value < maxAAA & rmsDEC > (double)numericUpDownAutoCalThMax.Value & Math.Abs(sumDEC) > (double)numericUpDownAutoCalThMax.Value)
+                if ((int)numericUpDownAgrDEC.Value < maxAutoAggr & rmsDEC > (double)numericUpDownAutoCalThMax.Value & Math.Abs(sumDEC) > (double)numericUpDownAutoCalThMax.Value)
                 {
                     numericUpDownAgrDEC.Value += decimal.One;
                 }
-                else if ((int)numericUpDownAgrDEC.Value > minAAA & rmsDEC > (double)numericUpDownAutoCalThMax.Value & Math.Abs(sumDEC) < (double)numericUpDownAutoCalThMin.Value)
+                else if ((int)numericUpDownAgrDEC.Value > minAutoAggr & rmsDEC > (double)numericUpDownAutoCalThMax.Value & Math.Abs(sumDEC) < (double)numericUpDownAutoCalThMin.Value)
                 {
                     numericUpDownAgrDEC.Value -= decimal.One;
                 }
@@ -141,22 +141,22 @@ namespace ASCOM.Chooser
                     numericUpDownAgrDEC.Value -= decimal.One;
                 }
 
-                // Keeps both values inside minAAA..maxAAA, whatever the steps above did.
-                if (numericUpDownAgrRA.Value > maxAAA)
+                // Keeps both values inside minAutoAggr..maxAutoAggr, whatever the steps above did.
+                if (numericUpDownAgrRA.Value > maxAutoAggr)
                 {
-                    numericUpDownAgrRA.Value = maxAAA;
+                    numericUpDownAgrRA.Value = maxAutoAggr;
                 }
-                if (numericUpDownAgrDEC.Value > maxAAA)
+                if (numericUpDownAgrDEC.Value > maxAutoAggr)
                 {
-                    numericUpDownAgrDEC.Value = maxAAA;
+                    numericUpDownAgrDEC.Value = maxAutoAggr;
                 }
-                if (numericUpDownAgrRA.Value < minAAA)
+                if (numericUpDownAgrRA.Value < minAutoAggr)
                 {
-                    numericUpDownAgrRA.Value = minAAA;
+                    numericUpDownAgrRA.Value = minAutoAggr;
                 }
-                if (numericUpDownAgrDEC.Value < minAAA)
+                if (numericUpDownAgrDEC.Value < minAutoAggr)
                 {
-                    numericUpDownAgrDEC.Value = minAAA;
+                    numericUpDownAgrDEC.Value = minAutoAggr;
                 }
                 util.WaitForMilliseconds(100);
                 disableSettingChange = false;

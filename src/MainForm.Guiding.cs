@@ -24,19 +24,19 @@ namespace ASCOM.Chooser
                 return;
             }
 
-            double errandraPix, errandraArcSec, errandDecPix, errandDecArcsec;
+            double errorRaPix, errorRaArcsec, errorDecPix, errorDecArcsec;
 
             // The swap maps image axes to mount axes. When X is not RA, the Y error drives RA and
             // the X error drives DEC.
             if (gsXisRA == true)
             {
-                errandraPix = gsCenterCX - gsCenterTX;
-                errandDecPix = gsCenterCY - gsCenterTY;
+                errorRaPix = gsCenterCX - gsCenterTX;
+                errorDecPix = gsCenterCY - gsCenterTY;
             }
             else
             {
-                errandraPix = gsCenterCY - gsCenterTY;
-                errandDecPix = gsCenterCX - gsCenterTX;
+                errorRaPix = gsCenterCY - gsCenterTY;
+                errorDecPix = gsCenterCX - gsCenterTX;
             }
 
             // RA 軸の誤差補正量計算前の停止秒数を取得
@@ -66,10 +66,10 @@ namespace ASCOM.Chooser
 
             // sft許容誤差を超えたら測り直し
 
-            double flptol = trimSize * 0.6 / 2;
+            double offsetTolerance = trimSize * 0.6 / 2;
             // The tolerance is 30% of trimSize, so a trimSize of 100 allows 30 px. Beyond that,
             // the automatic guide star search is restarted.
-            if (Math.Abs(sftOffsetRA) > flptol || Math.Abs(sftOffsetDEC) > flptol)
+            if (Math.Abs(sftOffsetRA) > offsetTolerance || Math.Abs(sftOffsetDEC) > offsetTolerance)
             {
                 autoGsSearchState = 1;
                 // The current star number is kept so the search can be compared against it.
@@ -85,15 +85,15 @@ namespace ASCOM.Chooser
             {
                 // With gsNumC at zero the error is forced to zero, so this tick sends no
                 // correction pulse.
-                errandraPix = 0;
-                errandDecPix = 0;
+                errorRaPix = 0;
+                errorDecPix = 0;
             }
             else
             {
                 // The shifter offset is removed from the raw error, so only the residual beyond
                 // the planned drift is corrected.
-                errandraPix -= sftOffsetRA;
-                errandDecPix -= sftOffsetDEC;
+                errorRaPix -= sftOffsetRA;
+                errorDecPix -= sftOffsetDEC;
             }
             // ピクセル誤差を角度誤差に変換
             // 適用
@@ -109,7 +109,7 @@ namespace ASCOM.Chooser
                 }
                 else
                 {
-                    errandDecPix = -1 * errandDecPix;
+                    errorDecPix = -1 * errorDecPix;
                 }
             }
             else
@@ -117,15 +117,15 @@ namespace ASCOM.Chooser
                 // With auto inversion off, the manual checkbox alone decides the DEC sign.
                 if (checkBoxInvDEC.Checked == true)
                 {
-                    errandDecPix = -1 * errandDecPix;
+                    errorDecPix = -1 * errorDecPix;
                 }
             }
             // Pixel errors are converted to arcseconds with the guide scale in arcsec per pixel.
-            errandraArcSec = errandraPix * gsFOVpp;
-            errandDecArcsec = errandDecPix * gsFOVpp;
+            errorRaArcsec = errorRaPix * gsFOVpp;
+            errorDecArcsec = errorDecPix * gsFOVpp;
 
-            labelErrRaVal.Text = errandraArcSec.ToString("0.00");
-            labelErrDecVal.Text = errandDecArcsec.ToString("0.00");
+            labelErrRaVal.Text = errorRaArcsec.ToString("0.00");
+            labelErrDecVal.Text = errorDecArcsec.ToString("0.00");
 
             // corCos stays 1 without a mount, so RA then gets no declination correction.
             double corCos = 1;
@@ -143,51 +143,51 @@ namespace ASCOM.Chooser
             double aggrDECCal = (double)((double)numericUpDownAgrDEC.Value / 100);
 
             // From here on the values are predicted corrections, no longer measured error.
-            errandraArcSec *= aggrRACal;
-            errandDecArcsec *= aggrDECCal;      // 以降で計算する値はすべて予測値。但し最小パルス長よりも短くなるパルス長の軸は0にする。
+            errorRaArcsec *= aggrRACal;
+            errorDecArcsec *= aggrDECCal;      // 以降で計算する値はすべて予測値。但し最小パルス長よりも短くなるパルス長の軸は0にする。
 
             double minPulseLength = (double)(double)Settings.Default.MinPulseLength;    //最小パルス(ms):赤道儀限界値
 
             // Any axis whose value falls below the minimum is zeroed, so no pulse is sent on it.
-            if (Math.Abs(errandraArcSec) < minPulseLength)
+            if (Math.Abs(errorRaArcsec) < minPulseLength)
             {
-                errandraArcSec = 0;
+                errorRaArcsec = 0;
             }
 
-            if (Math.Abs(errandDecArcsec) < minPulseLength)
+            if (Math.Abs(errorDecArcsec) < minPulseLength)
             {
-                errandDecArcsec = 0;
+                errorDecArcsec = 0;
             }
 
             double maxPulseLength = (double)(double)Settings.Default.MaxPulseLength;    //最大パルス(ms)
 
             // Values above the maximum are clamped while their sign is kept. For example, -900
             // with a maximum of 500 becomes -500.
-            if (Math.Abs(errandraArcSec) > maxPulseLength)
+            if (Math.Abs(errorRaArcsec) > maxPulseLength)
             {
-                errandraArcSec = Math.Sign(errandraArcSec) * maxPulseLength;
+                errorRaArcsec = Math.Sign(errorRaArcsec) * maxPulseLength;
             }
 
-            if (Math.Abs(errandDecArcsec) > maxPulseLength)
+            if (Math.Abs(errorDecArcsec) > maxPulseLength)
             {
-                errandDecArcsec = Math.Sign(errandDecArcsec) * maxPulseLength;
+                errorDecArcsec = Math.Sign(errorDecArcsec) * maxPulseLength;
             }
 
 
             // 補正量を赤道座標系に変換。RA軸: 天体の移動速度によって変わるので緯度で補正を掛けて求める。dec軸：長さの違いだけで求められる。
 
-            gsColRA = corCos * errandraArcSec * 1000 / (lengthRA * gsFOVpp);
+            gsColRA = corCos * errorRaArcsec * 1000 / (lengthRA * gsFOVpp);
             // The result is milliseconds of pulse. For example, 2 arcsec with lengthDEC 4 and
             // gsFOVpp 2 gives 2 × 1000 / 8 = 250 ms. RA uses the same formula times corCos.
-            gsColDEC = errandDecArcsec * 1000 / (lengthDEC * gsFOVpp);
+            gsColDEC = errorDecArcsec * 1000 / (lengthDEC * gsFOVpp);
 
             // The error queues record the measured error before aggressiveness and limits are
             // applied. The guide queues record what was commanded.
-            errorRA.Enqueue(errandraPix * gsFOVpp);
-            errorDEC.Enqueue(errandDecPix * gsFOVpp);
+            errorRA.Enqueue(errorRaPix * gsFOVpp);
+            errorDEC.Enqueue(errorDecPix * gsFOVpp);
 
-            guideRA.Enqueue(errandraArcSec);
-            guideDEC.Enqueue(errandDecArcsec);
+            guideRA.Enqueue(errorRaArcsec);
+            guideDEC.Enqueue(errorDecArcsec);
 
             // All four queues are enqueued together each tick, so trimming them by errorRA's count
             // keeps them the same length.
@@ -325,10 +325,10 @@ namespace ASCOM.Chooser
 
             if (telescopeConnected && panelPlateSolve.Visible == true)
             {
-                var Hms = decimalToTime(telescope.RightAscension);
-                labelCurrentRAVal.Text = Hms.Item1 + ":" + Hms.Item2 + ":" + Hms.Item3;
-                Hms = decimalToTime(telescope.Declination);
-                labelCurrentDECVal.Text = Hms.Item1 + "˚" + Hms.Item2 + "'" + Hms.Item3 + "\"";
+                var hms = decimalToTime(telescope.RightAscension);
+                labelCurrentRAVal.Text = hms.Item1 + ":" + hms.Item2 + ":" + hms.Item3;
+                hms = decimalToTime(telescope.Declination);
+                labelCurrentDECVal.Text = hms.Item1 + "˚" + hms.Item2 + "'" + hms.Item3 + "\"";
             }
             // Solving runs inside the tick, so frame capture and guiding pause until the solver
             // finishes or times out.
@@ -472,12 +472,12 @@ namespace ASCOM.Chooser
                                 // 0.066666667 is 1/15 and converts degrees to hours. For example,
                                 // 180° becomes 12 h.
                                 foundRA = double.Parse(rline) * 0.066666667;  // foundRAが度で入っているので、時の数値に変換
-                                var Hms = decimalToTime(foundRA);
-                                labelASPSResult.Text = labelASPSResult.Text + "\nRA  = " + Hms.Item1 + ":" + Hms.Item2 + ":" + Hms.Item3;
+                                var hms = decimalToTime(foundRA);
+                                labelASPSResult.Text = labelASPSResult.Text + "\nRA  = " + hms.Item1 + ":" + hms.Item2 + ":" + hms.Item3;
                                 rline = sr.ReadLine();
                                 foundDEC = double.Parse(rline);
-                                Hms = decimalToTime(foundDEC);
-                                labelASPSResult.Text = labelASPSResult.Text + "\nDEC = " + Hms.Item1 + "˚" + Hms.Item2 + "'" + Hms.Item3 + "\"";
+                                hms = decimalToTime(foundDEC);
+                                labelASPSResult.Text = labelASPSResult.Text + "\nDEC = " + hms.Item1 + "˚" + hms.Item2 + "'" + hms.Item3 + "\"";
                                 // Three lines are skipped, and the fourth line after DEC holds the
                                 // rotation.
                                 rline = sr.ReadLine();
@@ -513,13 +513,13 @@ namespace ASCOM.Chooser
                                 IFormatProvider formatProvider = CultureInfo.InvariantCulture;
                                 double.TryParse(rline, ns, formatProvider, out foundRA);
                                 foundRA = foundRA * 0.066666667;  // foundRAが度で入っているので、時の数値に変換
-                                var Hms = decimalToTime(foundRA);
-                                labelASPSResult.Text = labelASPSResult.Text + "\nRA  = " + Hms.Item1 + ":" + Hms.Item2 + ":" + Hms.Item3;
+                                var hms = decimalToTime(foundRA);
+                                labelASPSResult.Text = labelASPSResult.Text + "\nRA  = " + hms.Item1 + ":" + hms.Item2 + ":" + hms.Item3;
                                 rline = sr.ReadLine();
                                 rline = rline.Substring(7, 24);
                                 double.TryParse(rline, ns, formatProvider, out foundDEC);
-                                Hms = decimalToTime(foundDEC);
-                                labelASPSResult.Text = labelASPSResult.Text + "\nDEC = " + Hms.Item1 + "˚" + Hms.Item2 + "'" + Hms.Item3 + "\"";
+                                hms = decimalToTime(foundDEC);
+                                labelASPSResult.Text = labelASPSResult.Text + "\nDEC = " + hms.Item1 + "˚" + hms.Item2 + "'" + hms.Item3 + "\"";
                                 resultLinstened = true;         // すべてのデータが取れた場合のみセットする。不正データの場合はfalseのまま。
                             }
                             else
@@ -571,12 +571,12 @@ namespace ASCOM.Chooser
                 {
                     double curRA = 0;
                     double curDEC = 0;
-                    bool breakCurrentPos;
+                    bool haveTargetPos;
                     try
                     {
                         curRA = telescope.TargetRightAscension;
                         curDEC = telescope.TargetDeclination;
-                        breakCurrentPos = true;
+                        haveTargetPos = true;
                     }
                     catch
                     {
@@ -586,12 +586,12 @@ namespace ASCOM.Chooser
                             telescope.TargetDeclination = telescope.Declination;
                             curRA = telescope.TargetRightAscension;
                             curDEC = telescope.TargetDeclination;
-                            breakCurrentPos = true;
+                            haveTargetPos = true;
                         }
                         catch
                         {
                             message = message + "\nTarget not set";
-                            breakCurrentPos = false;
+                            haveTargetPos = false;
                         }
                     }
 
@@ -600,8 +600,8 @@ namespace ASCOM.Chooser
 
                     // The slew back happens only when the solved position lies within tol of the
                     // remembered target in both axes.
-                    bool completed = (Math.Abs(foundRA - curRA) < tol) && (Math.Abs(foundDEC - curDEC) < tol);
-                    if (telescope.CanSlew && checkBoxSync.Checked && completed && breakCurrentPos)
+                    bool nearTarget = (Math.Abs(foundRA - curRA) < tol) && (Math.Abs(foundDEC - curDEC) < tol);
+                    if (telescope.CanSlew && checkBoxSync.Checked && nearTarget && haveTargetPos)
                     {
                         try
                         {

@@ -257,8 +257,8 @@ namespace ASCOM.Chooser
             // Each corner search box is 20% of the image size, inset by trimSize from the edges.
             // The star crops are trimSize square and are shown scaled to 2*trimSize.
             int trimSize = fitsTrimSize;
-            int trimSize2 = trimSize / 2;
-            int trimSize4 = fitsTrimSize * 2;
+            int halfTrimSize = trimSize / 2;
+            int zoomSize = fitsTrimSize * 2;
             int startX, startY;
 
             int edgeMaxX = (int)(fitsImage.Width * 0.2);
@@ -319,7 +319,7 @@ namespace ASCOM.Chooser
 
                     // A trimSize crop is centred on the star. A star closer than trimSize/2 to the
                     // image edge makes this rectangle fall outside the image.
-                    Mat trimmedImage = fitsImage.Clone(new OpenCvSharp.Rect((int)(shiftInfo[0, i, 0] - trimSize2), (int)(shiftInfo[0, i, 1] - trimSize2), trimSize, trimSize));
+                    Mat trimmedImage = fitsImage.Clone(new OpenCvSharp.Rect((int)(shiftInfo[0, i, 0] - halfTrimSize), (int)(shiftInfo[0, i, 1] - halfTrimSize), trimSize, trimSize));
                     var moments = Cv2.Moments(trimmedImage);
                     // The moment centroid is measured inside the crop, so [0,i,2..3] are
                     // crop-local coordinates. M00 is zero on an all-black crop.
@@ -329,16 +329,16 @@ namespace ASCOM.Chooser
                     sftCenterTX += shiftInfo[0, i, 2];
                     sftCenterTY += shiftInfo[0, i, 3];
 
-                    Cv2.Resize(trimmedImage, trimmedImage, new OpenCvSharp.Size(trimSize4, trimSize4), 0, 0, InterpolationFlags.Linear);
+                    Cv2.Resize(trimmedImage, trimmedImage, new OpenCvSharp.Size(zoomSize, zoomSize), 0, 0, InterpolationFlags.Linear);
                     Bitmap trmBmp = BitmapConverter.ToBitmap(trimmedImage);
 
                     // Tiles go in a 2x2 grid: i%2 picks the column and i/2 picks the row, each
                     // step being 2*trimSize.
-                    int sx = ((i % 2) * trimSize4);
-                    int sy = ((i / 2) * trimSize4);
+                    int sx = ((i % 2) * zoomSize);
+                    int sy = ((i / 2) * zoomSize);
 
                     g.DrawImage(trmBmp, sx, sy);
-                    g.DrawRectangle(Pens.Gray, sx, sy, trimSize4, trimSize4);
+                    g.DrawRectangle(Pens.Gray, sx, sy, zoomSize, zoomSize);
                     trmBmp.Dispose();
 
                     totalDetected++;
@@ -475,10 +475,10 @@ namespace ASCOM.Chooser
                 i = e.X;
                 j = e.Y;
 
-                int trimSize4 = trimSize * 2;
+                int zoomSize = trimSize * 2;
 
                 // The tile index uses 4 tiles per row, and each tile is 2*trimSize pixels.
-                int shiftIndex = (i / trimSize4) + ((j / trimSize4) * 4);
+                int shiftIndex = (i / zoomSize) + ((j / zoomSize) * 4);
 
                 shiftUnUseFlag[shiftIndex] = !shiftUnUseFlag[shiftIndex];
             }
@@ -544,8 +544,8 @@ namespace ASCOM.Chooser
             }
 
             int trimSize = fitsTrimSize;
-            int trimSize2 = trimSize / 2;
-            int trimSize4 = fitsTrimSize * 2;
+            int halfTrimSize = trimSize / 2;
+            int zoomSize = fitsTrimSize * 2;
             int x, y;
 
             int totalDetected = 0;
@@ -562,7 +562,7 @@ namespace ASCOM.Chooser
 
             Graphics g = Graphics.FromImage(guideTargetImage);
 
-            Mat blackBase = new Mat(new OpenCvSharp.Size(trimSize, trimSize), MatType.CV_8UC3, new Scalar(255, 255, 0));
+            Mat tint = new Mat(new OpenCvSharp.Size(trimSize, trimSize), MatType.CV_8UC3, new Scalar(255, 255, 0));
 
             for (int i = 0; i < 4; i++)
             {
@@ -570,8 +570,8 @@ namespace ASCOM.Chooser
                 if (shiftInfo[0, i, 0] != 0)
                 {
                     {
-                        x = (int)(shiftInfo[0, i, 0]) - trimSize2;
-                        y = (int)(shiftInfo[0, i, 1]) - trimSize2;
+                        x = (int)(shiftInfo[0, i, 0]) - halfTrimSize;
+                        y = (int)(shiftInfo[0, i, 1]) - halfTrimSize;
 
                         // The crop is centred on the reference position, so the new centroid is in
                         // the same crop-local frame as [0,i,2..3]. That makes the difference a
@@ -611,18 +611,18 @@ namespace ASCOM.Chooser
                             Cv2.CvtColor(tmpMat, displayMat, ColorConversionCodes.GRAY2BGR);
                             // Subtracting (255,255,0) removes the blue and green channels, leaving
                             // the star in red before the ellipse is drawn.
-                            Cv2.Subtract(displayMat, blackBase, displayMat);
+                            Cv2.Subtract(displayMat, tint, displayMat);
 
                             Cv2.Ellipse(displayMat, rotatedRect, new Scalar(0, 0, 255), 1, LineTypes.Link8);
 
-                            Cv2.Resize(displayMat, displayMat, new OpenCvSharp.Size(trimSize4, trimSize4), 0, 0, InterpolationFlags.Linear);
+                            Cv2.Resize(displayMat, displayMat, new OpenCvSharp.Size(zoomSize, zoomSize), 0, 0, InterpolationFlags.Linear);
 
                             Bitmap bm = BitmapConverter.ToBitmap(displayMat);
                             // Black is made transparent so this tile overlays the reference tile
                             // drawn into bmpFitsGS.
                             bm.MakeTransparent(Color.Black);
-                            g.DrawImage(bm, (i % 2) * trimSize4, (i / 2) * trimSize4);
-                            g.DrawRectangle(Pens.Gray, (i % 2) * trimSize4, (i / 2) * trimSize4, trimSize4, trimSize4);
+                            g.DrawImage(bm, (i % 2) * zoomSize, (i / 2) * zoomSize);
+                            g.DrawRectangle(Pens.Gray, (i % 2) * zoomSize, (i / 2) * zoomSize, zoomSize, zoomSize);
 
                             bm.Dispose();
                             grayImage.Dispose();
@@ -749,7 +749,7 @@ namespace ASCOM.Chooser
                     }
                 }
             }
-            blackBase.Dispose();
+            tint.Dispose();
 
             // This is the mean signed elongation over the qualifying corners. With none it stays
             // 0.

@@ -99,8 +99,8 @@ namespace ASCOM.Chooser
         readonly string darkFileName = AppDomain.CurrentDomain.BaseDirectory + "DEF-GuiderDark.png";
         Mat matDarkImage = new Mat();
 
-        readonly int minAAA = 20;
-        readonly int maxAAA = 100;
+        readonly int minAutoAggr = 20;
+        readonly int maxAutoAggr = 100;
         
 
         bool haveFocusPosition = true;
