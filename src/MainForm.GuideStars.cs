@@ -109,36 +109,36 @@ namespace ASCOM.Chooser
                 // aggressiveness goes up one step.
                 if ((int)numericUpDownAgrRA.Value < maxAutoAggr & rmsRA > (double)numericUpDownAutoCalThMax.Value & Math.Abs(sumRA) > (double)numericUpDownAutoCalThMax.Value)
                 {
-                    numericUpDownAgrRA.Value += decimal.One;
+                    numericUpDownAgrRA.Value += 1;
                 }
                 else if ((int)numericUpDownAgrRA.Value > minAutoAggr & rmsRA > (double)numericUpDownAutoCalThMax.Value & Math.Abs(sumRA) < (double)numericUpDownAutoCalThMin.Value)
                 {
-                    numericUpDownAgrRA.Value -= decimal.One;
+                    numericUpDownAgrRA.Value -= 1;
                 }
                 else if (numericUpDownAgrRA.Value < Properties.Settings.Default.AggrRA)
                 {
-                    numericUpDownAgrRA.Value += decimal.One;
+                    numericUpDownAgrRA.Value += 1;
                 }
                 else if (numericUpDownAgrRA.Value > Properties.Settings.Default.AggrRA)
                 {
-                    numericUpDownAgrRA.Value -= decimal.One;
+                    numericUpDownAgrRA.Value -= 1;
                 }
 
                 if ((int)numericUpDownAgrDEC.Value < maxAutoAggr & rmsDEC > (double)numericUpDownAutoCalThMax.Value & Math.Abs(sumDEC) > (double)numericUpDownAutoCalThMax.Value)
                 {
-                    numericUpDownAgrDEC.Value += decimal.One;
+                    numericUpDownAgrDEC.Value += 1;
                 }
                 else if ((int)numericUpDownAgrDEC.Value > minAutoAggr & rmsDEC > (double)numericUpDownAutoCalThMax.Value & Math.Abs(sumDEC) < (double)numericUpDownAutoCalThMin.Value)
                 {
-                    numericUpDownAgrDEC.Value -= decimal.One;
+                    numericUpDownAgrDEC.Value -= 1;
                 }
                 else if (numericUpDownAgrDEC.Value < Properties.Settings.Default.AggrDEC)
                 {
-                    numericUpDownAgrDEC.Value += decimal.One;
+                    numericUpDownAgrDEC.Value += 1;
                 }
                 else if (numericUpDownAgrDEC.Value > Properties.Settings.Default.AggrDEC)
                 {
-                    numericUpDownAgrDEC.Value -= decimal.One;
+                    numericUpDownAgrDEC.Value -= 1;
                 }
 
                 // Keeps both values inside minAutoAggr..maxAutoAggr, whatever the steps above did.
@@ -368,8 +368,7 @@ namespace ASCOM.Chooser
         {
             int zoomSize = trimSize * 2;
             RectangleF rect = new RectangleF(0f, 0f, pictureBoxGuideStar.Width, pictureBoxGuideStar.Height);
-            var format = bmpPictureBoxGS.PixelFormat;
-            Bitmap bmp = bmpPictureBoxGS.Clone(rect, format);
+            Bitmap bmp = bmpPictureBoxGS.Clone(rect, bmpPictureBoxGS.PixelFormat);
             int threshold = (int)Cv2.Mean(matInImage).Val0 + gsLum;
             Mat matBackground = new Mat(new OpenCvSharp.Size(trimSize, trimSize), MatType.CV_8UC1, new Scalar(threshold));
             Mat matTint = new Mat(new OpenCvSharp.Size(trimSize, trimSize), MatType.CV_8UC3, new Scalar(255d, 255d, threshold));
@@ -429,7 +428,7 @@ namespace ASCOM.Chooser
                     {
                         int posX = i % 4 * zoomSize;
                         int posY = i / 4 * zoomSize;
-                        g.DrawRectangle(Pens.Gray, i % 4 * zoomSize, i / 4 * zoomSize, zoomSize, zoomSize);
+                        g.DrawRectangle(Pens.Gray, posX, posY, zoomSize, zoomSize);
                         if (!shiftUnUseFlag[i])
                         {
                             g.DrawString((i + 1).ToString(), this.Font, Brushes.DarkKhaki, posX + 2, posY);

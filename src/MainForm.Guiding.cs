@@ -28,7 +28,7 @@ namespace ASCOM.Chooser
 
             // The swap maps image axes to mount axes. When X is not RA, the Y error drives RA and
             // the X error drives DEC.
-            if (gsXisRA == true)
+            if (gsXisRA)
             {
                 errorRaPix = gsCenterCX - gsCenterTX;
                 errorDecPix = gsCenterCY - gsCenterTY;
@@ -43,7 +43,7 @@ namespace ASCOM.Chooser
             DateTime ert = DateTime.Now;
             // Only seconds and milliseconds within the current minute are used, so dt is valid
             // only while ticks are less than 60 s apart.
-            double newGuideTime = (double)ert.Second + ((double)ert.Millisecond / 1000);
+            double newGuideTime = ert.Second + ert.Millisecond / 1000d;
             double dt = newGuideTime - oldGuideTime;
             oldGuideTime = newGuideTime;
             // This handles the minute rollover. For example, old 59.8 and new 0.3 give -59.5, and
@@ -55,7 +55,7 @@ namespace ASCOM.Chooser
             {
                 // AggrShifter is scaled by a quarter. For example, a setting of 2 gives an
                 // aggressiveness of 0.5.
-                double aggr = (double)ASCOM.Chooser.Properties.Settings.Default.AggrShifter / 4;
+                double aggr = Settings.Default.AggrShifter / 4d;
 
                 // The offset moves opposite to the star's drift and accumulates with elapsed time.
                 // For example, a shift rate of 0.2 px/s, dt 2 s and aggr 0.5 subtract 0.2 px per
@@ -99,7 +99,7 @@ namespace ASCOM.Chooser
             // 適用
 
             // Invert manual/auto setting
-            if (checkBoxDecPulseAutoInv.Checked == true)
+            if (checkBoxDecPulseAutoInv.Checked)
             {
                 // With auto inversion, DEC is flipped only when the pier side differs from the one
                 // recorded at calibration. An unknown recorded side never flips it.
@@ -109,15 +109,15 @@ namespace ASCOM.Chooser
                 }
                 else
                 {
-                    errorDecPix = -1 * errorDecPix;
+                    errorDecPix = -errorDecPix;
                 }
             }
             else
             {
                 // With auto inversion off, the manual checkbox alone decides the DEC sign.
-                if (checkBoxInvDEC.Checked == true)
+                if (checkBoxInvDEC.Checked)
                 {
-                    errorDecPix = -1 * errorDecPix;
+                    errorDecPix = -errorDecPix;
                 }
             }
             // Pixel errors are converted to arcseconds with the guide scale in arcsec per pixel.
@@ -129,7 +129,7 @@ namespace ASCOM.Chooser
 
             // corCos stays 1 without a mount, so RA then gets no declination correction.
             double corCos = 1;
-            if (telescopeConnected == true)
+            if (telescopeConnected)
             {
                 // RA pulse length scales by cos(DEC at calibration) / cos(current DEC). For
                 // example, calibrating at 0° and guiding at 60° gives 1 / 0.5 = 2.
@@ -139,14 +139,14 @@ namespace ASCOM.Chooser
             labelCorRAVal.Text = corCos.ToString("0.00");
 
             // The aggressiveness values are percentages. For example, 70 gives 0.7.
-            double aggrRACal = (double)((double)numericUpDownAgrRA.Value / 100);
-            double aggrDECCal = (double)((double)numericUpDownAgrDEC.Value / 100);
+            double aggrRACal = (double)numericUpDownAgrRA.Value / 100;
+            double aggrDECCal = (double)numericUpDownAgrDEC.Value / 100;
 
             // From here on the values are predicted corrections, no longer measured error.
             errorRaArcsec *= aggrRACal;
             errorDecArcsec *= aggrDECCal;      // 以降で計算する値はすべて予測値。但し最小パルス長よりも短くなるパルス長の軸は0にする。
 
-            double minPulseLength = (double)(double)Settings.Default.MinPulseLength;    //最小パルス(ms):赤道儀限界値
+            double minPulseLength = (double)Settings.Default.MinPulseLength;    //最小パルス(ms):赤道儀限界値
 
             // Any axis whose value falls below the minimum is zeroed, so no pulse is sent on it.
             if (Math.Abs(errorRaArcsec) < minPulseLength)
@@ -159,7 +159,7 @@ namespace ASCOM.Chooser
                 errorDecArcsec = 0;
             }
 
-            double maxPulseLength = (double)(double)Settings.Default.MaxPulseLength;    //最大パルス(ms)
+            double maxPulseLength = (double)Settings.Default.MaxPulseLength;    //最大パルス(ms)
 
             // Values above the maximum are clamped while their sign is kept. For example, -900
             // with a maximum of 500 becomes -500.
@@ -231,7 +231,7 @@ namespace ASCOM.Chooser
         {
             // Mount pulse guiding is used only when a mount is connected, the option is ticked and
             // the mount can pulse guide. Otherwise the camera's guide port is used.
-            if (telescopeConnected == true && checkBoxUsePulseGuide.Checked == true && canPulseGuide == true)
+            if (telescopeConnected && checkBoxUsePulseGuide.Checked && canPulseGuide)
             {
                 telescope.PulseGuide(dir, duration);
                 // This waits for the pulse to finish, so the RA and DEC pulses run one after
@@ -323,7 +323,7 @@ namespace ASCOM.Chooser
             matshowImage.Dispose();
             matClrfitsImage.Dispose();
 
-            if (telescopeConnected && panelPlateSolve.Visible == true)
+            if (telescopeConnected && panelPlateSolve.Visible)
             {
                 var hms = decimalToTime(telescope.RightAscension);
                 labelCurrentRAVal.Text = hms.Item1 + ":" + hms.Item2 + ":" + hms.Item3;
@@ -340,14 +340,14 @@ namespace ASCOM.Chooser
 
         private void buttonChooseCamera_Click(object sender, EventArgs e)
         {
-            ASCOM.Chooser.Properties.Settings.Default.CameraDriverId = ASCOM.DriverAccess.Camera.Choose(Settings.Default.CameraDriverId);
+            Settings.Default.CameraDriverId = Camera.Choose(Settings.Default.CameraDriverId);
             labelCameraDriverId.Text = Settings.Default.CameraDriverId;
             setUIState();
         }
 
         private void buttonChooseMount_Click(object sender, EventArgs e)
         {
-            ASCOM.Chooser.Properties.Settings.Default.TelescopeDriverId = ASCOM.DriverAccess.Telescope.Choose(Settings.Default.TelescopeDriverId);
+            Settings.Default.TelescopeDriverId = Telescope.Choose(Settings.Default.TelescopeDriverId);
             labelTelescopeDriverId.Text = Settings.Default.TelescopeDriverId;
             setUIState();
         }
@@ -372,7 +372,7 @@ namespace ASCOM.Chooser
             // Old image and solution files are deleted first, so a stale solution from an earlier
             // run cannot be read as the new one.
             if (File.Exists(filePath)) File.Delete(filePath);
-            if (radioButtonGuideScope.Checked == true)
+            if (radioButtonGuideScope.Checked)
             {
                 // Plate solve for guide scope
 
@@ -734,7 +734,6 @@ namespace ASCOM.Chooser
                 Settings.Default.AggrRA = numericUpDownAgrRA.Value;
                 setUIState();
             }
-            return;
         }
 
         private void numericUpDownAgrDEC_ValueChanged(object sender, EventArgs e)
@@ -744,7 +743,6 @@ namespace ASCOM.Chooser
                 Settings.Default.AggrDEC = numericUpDownAgrDEC.Value;
                 setUIState();
             }
-            return;
         }
 
         private void numericUpDownMinPulseLength_ValueChanged(object sender, EventArgs e)
@@ -787,7 +785,6 @@ namespace ASCOM.Chooser
                 Settings.Default.Pulse4Cal = 0;
                 errorProviderNumCheck.SetError(textBoxCalTimeVal, Resources.msg_errorNotNumeric);
             }
-            return;
         }
 
         private void textBoxMCFocalLenVal_TextChanged(object sender, EventArgs e)
@@ -988,7 +985,6 @@ namespace ASCOM.Chooser
         {
             Settings.Default.AggrShifter = (int)numericUpDownShifterAgr.Value;
             setUIState();
-            return;
         }
 
         private void chartGuideError_Click(object sender, EventArgs e)

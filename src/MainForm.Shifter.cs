@@ -86,8 +86,7 @@ namespace ASCOM.Chooser
                     // Only the first HDU is used. Its kernel is taken as an array of row arrays,
                     // and each row is cast to Int16[], so the data must be 16-bit.
                     BasicHDU[] imageHDU = fitsFile.Read();
-                    Type fitsType = imageHDU[0].Kernel.GetType();
-                    Array[] fitsArray = (Array[])Convert.ChangeType(imageHDU[0].Kernel, fitsType);
+                    Array[] fitsArray = (Array[])imageHDU[0].Kernel;
                     List<List<Int16>> fitsMatrix = new List<List<Int16>>();
 
                     // convert fits bytes array to matrix
@@ -140,7 +139,7 @@ namespace ASCOM.Chooser
                     // The background is removed by subtracting mean + gsLum. The saturating
                     // subtract clips anything at or below that level to 0, leaving stars on black.
                     int meanV = (int)Cv2.Mean(fitsImage).Val0;
-                    int subValue = ((meanV) + gsLum);
+                    int subValue = meanV + gsLum;
                     Mat subImg = new Mat(new OpenCvSharp.Size(fitsImage.Width, fitsImage.Height), MatType.CV_8UC1, new Scalar(subValue));
 
                     Cv2.Subtract(fitsImage, subImg, subMat);
@@ -470,15 +469,10 @@ namespace ASCOM.Chooser
             // is not running.
             if ((!searchGs) & (gsNum > 0) & (calState == 0))
             {
-                int i, j;
-
-                i = e.X;
-                j = e.Y;
-
                 int zoomSize = trimSize * 2;
 
                 // The tile index uses 4 tiles per row, and each tile is 2*trimSize pixels.
-                int shiftIndex = (i / zoomSize) + ((j / zoomSize) * 4);
+                int shiftIndex = (e.X / zoomSize) + ((e.Y / zoomSize) * 4);
 
                 shiftUnUseFlag[shiftIndex] = !shiftUnUseFlag[shiftIndex];
             }
@@ -600,8 +594,6 @@ namespace ASCOM.Chooser
                             // the histogram. The first external contour is taken as the star's
                             // outline.
                             Cv2.Threshold(grayImage, grayImage, 100, 255, ThresholdTypes.Otsu);
-                            Mat cannyImage = new Mat();
-                            Cv2.Canny(grayImage, cannyImage, 200, 20);
                             Cv2.FindContours(grayImage, out OpenCvSharp.Point[][] contours, out _, RetrievalModes.External, ContourApproximationModes.ApproxSimple);
                             var rotatedRect = Cv2.MinAreaRect(contours[0]);
                             // This OpenCV gives the angle in [-90, 0); the same box with its sides
@@ -627,7 +619,6 @@ namespace ASCOM.Chooser
                             bm.Dispose();
                             grayImage.Dispose();
                             displayMat.Dispose();
-                            cannyImage.Dispose();
 
                             double angleValue = rotatedRect.Angle;
 
@@ -791,7 +782,7 @@ namespace ASCOM.Chooser
                 // The focuser moves one step only when it is connected, |astig| is above a
                 // threshold that is not zero, and adjacent corners agree. The checkbox swaps the
                 // direction.
-                if ((isFocuserConnected) && (Math.Abs(astigValue) > (double)numericUpDownAstigTh.Value) && (!((double)numericUpDownAstigTh.Value == 0)) && (cornerExists))
+                if ((isFocuserConnected) && (Math.Abs(astigValue) > (double)numericUpDownAstigTh.Value) && (numericUpDownAstigTh.Value != 0) && (cornerExists))
                 {
                     if (astigValue > 0)
                     {
@@ -1143,7 +1134,7 @@ namespace ASCOM.Chooser
             {
                 // The exponent is 1/gamma, so a value above 1 lifts dark pixels. With gamma 2,
                 // input 64 maps to about 127.
-                lut[i] = (byte)(Math.Pow((double)(i / 255.0), 1.0 / ganma) * 255.0);
+                lut[i] = (byte)(Math.Pow(i / 255.0, 1.0 / ganma) * 255.0);
             }
             Cv2.LUT(src, lut, dst);
         }

@@ -270,7 +270,6 @@ namespace ASCOM.Chooser
                 Properties.Settings.Default.IsUpgraded = true;
             }
 
-            _ = new CultureInfo("");
             CultureInfo culture;
 
             if (Properties.Settings.Default.Lang_ja)
@@ -505,7 +504,7 @@ namespace ASCOM.Chooser
             {
                 // Each trackbar step is half a second, so a value of 3 gives 1.5 s. Position 0 is
                 // special-cased to 0.1 s so the exposure is never zero.
-                actExpTime = (double)trackBarExpTime.Value / (double)2;
+                actExpTime = trackBarExpTime.Value / 2d;
                 labelExpTimeVal.Text = actExpTime.ToString("0.0");
             }
             if (isConnected)
@@ -746,8 +745,7 @@ namespace ASCOM.Chooser
 
             // Only the major, minor and build numbers are shown. The revision is left out.
             AssemblyName thisExecutable = Assembly.GetExecutingAssembly().GetName();
-            string _ver = "Version " + thisExecutable.Version.Major + "." + thisExecutable.Version.Minor + "." + thisExecutable.Version.Build;
-            labelVerVal.Text = _ver;
+            labelVerVal.Text = "Version " + thisExecutable.Version.Major + "." + thisExecutable.Version.Minor + "." + thisExecutable.Version.Build;
 
 
             // The dark frame is optional and is loaded only if the file exists next to the
