@@ -272,13 +272,13 @@ namespace ASCOM.Chooser
 
             // A three-channel copy is made so the star markers can be drawn in colour over the
             // grey frame.
-            Mat matClrfitsImage = new Mat(matOrgImage.Size(), MatType.CV_8UC3);
-            Cv2.CvtColor(matOrgImage, matClrfitsImage, ColorConversionCodes.GRAY2BGR, 0);
+            Mat matColorImage = new Mat(matOrgImage.Size(), MatType.CV_8UC3);
+            Cv2.CvtColor(matOrgImage, matColorImage, ColorConversionCodes.GRAY2BGR, 0);
 
-            if (searchGs) seekGuideStar(ref matClrfitsImage);
+            if (searchGs) seekGuideStar(ref matColorImage);
             if (!searchGs && gsNum > 0)
             {
-                showGuideStar(ref matClrfitsImage);
+                showGuideStar(ref matColorImage);
                 // Guiding runs only when no calibration is in progress, so calibration pulses and
                 // guide pulses never mix.
                 if (calState == 0) guideMain();
@@ -288,18 +288,18 @@ namespace ASCOM.Chooser
 
             Mat matshowImage = new Mat();
             // The height keeps the frame's aspect ratio at the picture box width.
-            int w = pictureBox1.Width, h = w * matClrfitsImage.Height / matClrfitsImage.Width;
+            int w = pictureBox1.Width, h = w * matColorImage.Height / matColorImage.Width;
             // resize image to fit window size
             if (zoomOrgImage)
             {
                 // Zoom shows a 1:1 crop from the centre of the original grey frame, not a resized
                 // copy. This assumes the frame is at least as large as the box.
-                matshowImage = matOrgImage.Clone(new Rect(matClrfitsImage.Width / 2 - w / 2, matClrfitsImage.Height / 2 - pictureBox1.Height / 2, w, pictureBox1.Height));
+                matshowImage = matOrgImage.Clone(new Rect(matColorImage.Width / 2 - w / 2, matColorImage.Height / 2 - pictureBox1.Height / 2, w, pictureBox1.Height));
             }
             else
             {
                 OpenCvSharp.Size newSize = new OpenCvSharp.Size(w, h);
-                Cv2.Resize(matClrfitsImage, matshowImage, newSize, 0, 0, InterpolationFlags.Linear);
+                Cv2.Resize(matColorImage, matshowImage, newSize, 0, 0, InterpolationFlags.Linear);
             }
 
 
@@ -321,7 +321,7 @@ namespace ASCOM.Chooser
             // These Mats hold native memory, so they are released every tick. The bitmap stays
             // alive in the picture box until the next tick's takes its place.
             matshowImage.Dispose();
-            matClrfitsImage.Dispose();
+            matColorImage.Dispose();
 
             if (telescopeConnected && panelPlateSolve.Visible)
             {

@@ -111,13 +111,13 @@ namespace ASCOM.Chooser
                     // The Mat is created as Axes[1] rows by Axes[0] columns over the transposed
                     // array. The rotation and optional flip below turn it back into display
                     // orientation.
-                    Mat resizedFitsImage = Mat.FromPixelData(imageHDU[0].Axes[1], imageHDU[0].Axes[0], MatType.CV_16S, fitsArrayMatrix);
+                    Mat fitsArrayImage = Mat.FromPixelData(imageHDU[0].Axes[1], imageHDU[0].Axes[0], MatType.CV_16S, fitsArrayMatrix);
 
                     // A copy is kept because the rotate and flip below work in place on fitsImage.
                     // The temporary Mat is then disposed.
-                    fitsImage = resizedFitsImage.Clone(); // rotation needs
+                    fitsImage = fitsArrayImage.Clone(); // rotation needs
 
-                    resizedFitsImage.Dispose();
+                    fitsArrayImage.Dispose();
 
                     // The image is stretched from its own min and max to 0..255 and changed to
                     // 8-bit, as HoughCircles and the 256-entry LUT below require.
